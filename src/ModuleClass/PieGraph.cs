@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Diagnostics.CodeAnalysis;
+using System.Data;
+namespace GGCSMS.ModuleClass
+{
+    /// <summary>
+    /// Draws a titled pie chart with a legend; column 0 of each row is the label, column 1 the
+    /// value. Rows are coloured by index, so there must be no more rows than colours.
+    /// </summary>
+    class PieGraph
+    {
+        List<Color> m_colorList;
+        DataTable m_dataTable;
+
+        int m_width, m_height;
+        int m_legendWidth;
+
+
+        public string GraphTitle { get; set; }
+        
+        public string FontFormat { get; set; }
+
+        public PieGraph(int width, int height, int legendWidth, DataTable dataTable)
+        {
+            m_width = width;
+            m_height = height;
+            m_legendWidth = legendWidth;
+            m_dataTable = dataTable;
+
+            m_colorList = Utils.GetColorList();
+        }
+
+        /// <summary>
+        /// Pie diameter: for 600x400, 600 is not below 550, so it is 400-150 = 250; for 500x400 it
+        /// is 500-250 = 250.
+        /// </summary>
+        public Bitmap DrawPieGraph()
+        {
+            //绘制画布
+            int pieSize = m_width < m_height + 150 ? m_width - 250 : m_height - 150;
+            float totalVal = 0;
+            foreach (DataRow dr in m_dataTable.Rows)
+            {
+                totalVal += Convert.ToSingle(dr[1]);
+            }
+
+            Bitmap graph = new Bitmap(m_width, m_height);
+            Graphics g = Graphics.FromImage(graph);
+            g.ScaleTransform(1, 1);
+            g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.Default;
+            g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+            g.Clear(Color.White);
+            g.DrawRectangle(Pens.Green, 0, 0, m_width - 5, m_height - 5);
+
+            g.DrawString(GraphTitle, new Font(FontFormat, 14), Brushes.Black, new PointF(7, 35));
+
+
+            //根据查询出的饼图数据绘制饼图
+
+            float arc = 0;
+            float arcLast = 0;
+            for (int i = 0; i < m_dataTable.Rows.Count; i++)
+            {
+
+                // Sweep is the row's share of 360 degrees, e.g. 30 of 120 gives 90; arcLast makes
+                // each slice start where the last one ended.
+                arc = Convert.ToSingle(m_dataTable.Rows[i][1]) / totalVal * 360;
+                //画一个扇型
+                g.FillPie(new SolidBrush(m_colorList[i]), 50, 75, pieSize, pieSize, arcLast, arc);
+                g.DrawPie(Pens.Black, 50, 75, pieSize, pieSize, arcLast, arc);
+                arcLast += arc;
+            }
+            graph = DrawLegend(graph);
+
+            return graph;
+        }
+
+        private Bitmap DrawLegend(Bitmap graph)
+        {
+            //绘制图例
+            Bitmap bmpLegend = new Bitmap(250, m_height);
+            Graphics gl = Graphics.FromImage(bmpLegend);
+            Graphics g = Graphics.FromImage(graph);
+
+            int height = 0;//累加器 使每个图例下落到不同的高度
+            // Entries are stacked upward from near the bottom, each step m_legendWidth + 5; the
+            // frame below grows with this running height.
+            height = m_legendWidth;
+            for (int i = 0; i < m_dataTable.Rows.Count; i++)
+            {
+                SolidBrush b = new SolidBrush(m_colorList[i]);
+                gl.FillRectangle(b, 10, m_height - 90 - height, m_legendWidth, m_legendWidth);
+                string legend = m_dataTable.Rows[i][0] + " - " + m_dataTable.Rows[i][1];
+                Font Legend_Font = new Font(FontFormat, 8);
+                SolidBrush Legend_Brush = new SolidBrush(Color.Black);
+                gl.DrawString(legend, Legend_Font, Legend_Brush, m_legendWidth * 2, m_height - 90 - height);
+                height += m_legendWidth + 5;
+            }
+
+            g.DrawRectangle(new Pen(Color.Purple, 1), m_width - 180, m_height - 85 - height, 160, height + 10);
+            g.DrawString("说明", new Font(FontFormat, 11, FontStyle.Bold), Brushes.Purple, new PointF(m_width - 180, m_height - 110 - height));
+
+            g.DrawImage(bmpLegend, m_width - 180, 10);
+            return graph;
+        }
+    }
+}
