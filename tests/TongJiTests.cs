@@ -45,6 +45,19 @@ namespace GGCSMS.Tests
         }
 
         [Fact]
+        public void WeekRunsFromSundayThroughSaturday()
+        {
+            DateTime sunday = Today.AddDays(-(int)Today.DayOfWeek);
+            Ui.WriteDb(Ui.Db, ("东区", sunday), ("西区", sunday.AddDays(6)), ("东区", sunday.AddDays(-1)), ("西区", sunday.AddDays(7)));
+            using (TongJi form = Ui.Show<TongJi>())
+            {
+                Assert.Empty(Ui.Click(form, "btn_Week"));
+                Assert.Equal(new[] { "东区 1", "西区 1", "本周合计 2" }, Ui.Grid(form));
+                AssertRedTotalAndChart(form);
+            }
+        }
+
+        [Fact]
         public void EveryMonthListsThisYearsMonthsThatHavePermits()
         {
             DateTime january = new DateTime(Today.Year, 1, 1);

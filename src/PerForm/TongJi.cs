@@ -131,12 +131,12 @@ namespace GGCSMS.PerForm
         {
             lbl_Title.Text = "本周(上周日-本周六)发证统计表";
             DateTime time2 = DateTime.Now;
-            // DayOfWeek counts from Sunday = 0. On a Wednesday (3), the start is now minus 2 days
-            // and the end below is now plus 4 days. Time of day is dropped later by
-            // ToShortDateString.
-            DateTime time3 = time2.AddDays((double) -Convert.ToInt32(DateTime.Now.DayOfWeek - 1));
+            // DayOfWeek counts from Sunday = 0. On a Wednesday (3), the start is now minus 3 days
+            // (Sunday) and the end below is now plus 3 days (Saturday). Time of day is dropped
+            // later by ToShortDateString.
+            DateTime time3 = time2.AddDays((double) -Convert.ToInt32(DateTime.Now.DayOfWeek));
             time2 = DateTime.Now;
-            DateTime time4 = time2.AddDays((double) (7 - Convert.ToInt32(DateTime.Now.DayOfWeek)));
+            DateTime time4 = time2.AddDays((double) (6 - Convert.ToInt32(DateTime.Now.DayOfWeek)));
             DataSet set = myAcessClass.getDataSet("Select SuoShuQuYu as 所属区域,count(*) as 发证数 From tb_CYFWinfo Where FaZhengRiQi Between #" + time3.ToShortDateString() + "# And #" + time4.ToShortDateString() + "# Group By SuoShuQuYu");
             if (set.Tables[0].Rows.Count == 0)
             {
@@ -221,8 +221,9 @@ namespace GGCSMS.PerForm
             // Moves back to the first month of the quarter. For example, 20 May: (5 - 1) % 3 = 1,
             // giving 20 Apr.
             time2 = time2.AddMonths(-((DateTime.Now.Month - 1) % 3));
-            // Then moves to day 1 of that month: 20 Apr + (1 - 20) days = 1 Apr.
-            DateTime time3 = time2.AddDays((double) (1 - DateTime.Now.Day));
+            // Then moves to day 1 of that month by the moved date's own day: 20 Apr + (1 - 20)
+            // days = 1 Apr, and 31 May, moved to 30 Apr, gives 30 Apr + (1 - 30) days = 1 Apr.
+            DateTime time3 = time2.AddDays((double) (1 - time2.Day));
             time2 = time3.AddMonths(3);
             // Start plus 3 months, minus 1 day, is the quarter's last day. For example, 1 Apr
             // gives 30 Jun. Between is inclusive, so that day counts.
