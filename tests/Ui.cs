@@ -71,6 +71,7 @@ namespace GGCSMS.Tests
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().ToList())
                     {
+                        // Mono's message box form keeps its text in msgbox_text.
                         FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                         if (text == null || !answered.Add(box))
                             continue;
