@@ -54,7 +54,8 @@ namespace GGCSMS.ModuleClass
             g.Clear(Color.White);
             g.DrawRectangle(Pens.Green, 0, 0, m_width - 5, m_height - 5);
 
-            g.DrawString(GraphTitle, new Font(FontFormat, 14), Brushes.Black, new PointF(7, 35));
+            using (Font titleFont = new Font(FontFormat, 14))
+                g.DrawString(GraphTitle, titleFont, Brushes.Black, new PointF(7, 35));
 
             Font font = new Font(FontFormat, 9);
             g.DrawLine(Pens.Black, left, bottom, m_width - 50, bottom);
@@ -71,11 +72,14 @@ namespace GGCSMS.ModuleClass
                 // Bar i stands after i bars and i + 1 gaps.
                 int x = left + m_space + i * 2 * m_space;
                 int barHeight = (int)(Convert.ToSingle(m_dataTable.Rows[i][1]) / maxVal * (bottom - top));
-                g.FillRectangle(new SolidBrush(m_colorList[i]), x, bottom - barHeight, m_space, barHeight);
+                using (SolidBrush b = new SolidBrush(m_colorList[i]))
+                    g.FillRectangle(b, x, bottom - barHeight, m_space, barHeight);
                 g.DrawRectangle(Pens.Black, x, bottom - barHeight, m_space, barHeight);
                 g.DrawString(m_dataTable.Rows[i][1].ToString(), font, Brushes.Black, x, bottom - barHeight - 15);
                 g.DrawString(m_dataTable.Rows[i][0].ToString(), font, Brushes.Black, x, bottom + 5);
             }
+            font.Dispose();
+            g.Dispose();
 
             return graph;
         }

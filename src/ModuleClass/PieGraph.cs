@@ -54,7 +54,8 @@ namespace GGCSMS.ModuleClass
             g.Clear(Color.White);
             g.DrawRectangle(Pens.Green, 0, 0, m_width - 5, m_height - 5);
 
-            g.DrawString(GraphTitle, new Font(FontFormat, 14), Brushes.Black, new PointF(7, 35));
+            using (Font titleFont = new Font(FontFormat, 14))
+                g.DrawString(GraphTitle, titleFont, Brushes.Black, new PointF(7, 35));
 
 
             //根据查询出的饼图数据绘制饼图
@@ -68,10 +69,12 @@ namespace GGCSMS.ModuleClass
                 // each slice start where the last one ended.
                 arc = Convert.ToSingle(m_dataTable.Rows[i][1]) / totalVal * 360;
                 //画一个扇型
-                g.FillPie(new SolidBrush(m_colorList[i]), 50, 75, pieSize, pieSize, arcLast, arc);
+                using (SolidBrush b = new SolidBrush(m_colorList[i]))
+                    g.FillPie(b, 50, 75, pieSize, pieSize, arcLast, arc);
                 g.DrawPie(Pens.Black, 50, 75, pieSize, pieSize, arcLast, arc);
                 arcLast += arc;
             }
+            g.Dispose();
             graph = DrawLegend(graph);
 
             return graph;
@@ -88,21 +91,26 @@ namespace GGCSMS.ModuleClass
             // Entries are stacked upward from near the bottom, each step m_legendWidth + 5; the
             // frame below grows with this running height.
             height = m_legendWidth;
+            Font Legend_Font = new Font(FontFormat, 8);
             for (int i = 0; i < m_dataTable.Rows.Count; i++)
             {
                 SolidBrush b = new SolidBrush(m_colorList[i]);
                 gl.FillRectangle(b, 10, m_height - 90 - height, m_legendWidth, m_legendWidth);
+                b.Dispose();
                 string legend = m_dataTable.Rows[i][0] + " - " + m_dataTable.Rows[i][1];
-                Font Legend_Font = new Font(FontFormat, 8);
-                SolidBrush Legend_Brush = new SolidBrush(Color.Black);
-                gl.DrawString(legend, Legend_Font, Legend_Brush, m_legendWidth * 2, m_height - 90 - height);
+                gl.DrawString(legend, Legend_Font, Brushes.Black, m_legendWidth * 2, m_height - 90 - height);
                 height += m_legendWidth + 5;
             }
+            Legend_Font.Dispose();
+            gl.Dispose();
 
-            g.DrawRectangle(new Pen(Color.Purple, 1), m_width - 180, m_height - 85 - height, 160, height + 10);
-            g.DrawString("说明", new Font(FontFormat, 11, FontStyle.Bold), Brushes.Purple, new PointF(m_width - 180, m_height - 110 - height));
+            g.DrawRectangle(Pens.Purple, m_width - 180, m_height - 85 - height, 160, height + 10);
+            using (Font titleFont = new Font(FontFormat, 11, FontStyle.Bold))
+                g.DrawString("说明", titleFont, Brushes.Purple, new PointF(m_width - 180, m_height - 110 - height));
 
             g.DrawImage(bmpLegend, m_width - 180, 10);
+            bmpLegend.Dispose();
+            g.Dispose();
             return graph;
         }
     }
