@@ -130,14 +130,12 @@ namespace GGCSMS.PerForm
         private void btn_Week_Click(object sender, EventArgs e)
         {
             lbl_Title.Text = "本周(上周日-本周六)发证统计表";
-            DateTime time2 = DateTime.Now;
             // DayOfWeek counts from Sunday = 0. On a Wednesday (3), the start is now minus 3 days
             // (Sunday) and the end below is now plus 3 days (Saturday). Time of day is dropped
             // later by ToShortDateString.
-            DateTime time3 = time2.AddDays((double) -Convert.ToInt32(DateTime.Now.DayOfWeek));
-            time2 = DateTime.Now;
-            DateTime time4 = time2.AddDays((double) (6 - Convert.ToInt32(DateTime.Now.DayOfWeek)));
-            DataSet set = myAcessClass.getDataSet("Select SuoShuQuYu as 所属区域,count(*) as 发证数 From tb_CYFWinfo Where FaZhengRiQi Between #" + time3.ToShortDateString() + "# And #" + time4.ToShortDateString() + "# Group By SuoShuQuYu");
+            DateTime start = DateTime.Now.AddDays(-Convert.ToInt32(DateTime.Now.DayOfWeek));
+            DateTime end = DateTime.Now.AddDays(6 - Convert.ToInt32(DateTime.Now.DayOfWeek));
+            DataSet set = myAcessClass.getDataSet("Select SuoShuQuYu as 所属区域,count(*) as 发证数 From tb_CYFWinfo Where FaZhengRiQi Between #" + start.ToShortDateString() + "# And #" + end.ToShortDateString() + "# Group By SuoShuQuYu");
             if (set.Tables[0].Rows.Count == 0)
             {
                 dgv_TongJiBiao.DataSource = null;
@@ -173,14 +171,13 @@ namespace GGCSMS.PerForm
         private void btn_Month_Click(object sender, EventArgs e)
         {
             lbl_Title.Text = "本月发证统计表";
-            DateTime time2 = DateTime.Now;
             // Moves back to day 1 of the current month. For example, 15 Mar gives 1 Mar, and the
             // line below gives 1 Apr.
-            DateTime time3 = time2.AddDays((double) -Convert.ToInt32(DateTime.Now.Day - 1));
-            DateTime time4 = time3.AddMonths(1);
+            DateTime start = DateTime.Now.AddDays(1 - DateTime.Now.Day);
+            DateTime end = start.AddMonths(1);
             // The upper bound is the first day of next month and is compared with <, so the whole
             // last day is included whatever the month length.
-            DataSet set = myAcessClass.getDataSet("Select SuoShuQuYu as 所属区域,count(*) as 发证数 From tb_CYFWinfo Where FaZhengRiQi >= #" + time3.ToShortDateString() + "# And FaZhengRiQi < #" + time4.ToShortDateString() + "# Group By SuoShuQuYu");
+            DataSet set = myAcessClass.getDataSet("Select SuoShuQuYu as 所属区域,count(*) as 发证数 From tb_CYFWinfo Where FaZhengRiQi >= #" + start.ToShortDateString() + "# And FaZhengRiQi < #" + end.ToShortDateString() + "# Group By SuoShuQuYu");
             if (set.Tables[0].Rows.Count == 0)
             {
                 dgv_TongJiBiao.DataSource = null;
@@ -215,20 +212,17 @@ namespace GGCSMS.PerForm
 
         private void btn_JiDu_Click(object sender, EventArgs e)
         {
-            DateTime time4;
             lbl_Title.Text = "本季度发证统计表";
-            DateTime time2 = DateTime.Now;
             // Moves back to the first month of the quarter. For example, 20 May: (5 - 1) % 3 = 1,
             // giving 20 Apr.
-            time2 = time2.AddMonths(-((DateTime.Now.Month - 1) % 3));
+            DateTime firstMonth = DateTime.Now.AddMonths(-((DateTime.Now.Month - 1) % 3));
             // Then moves to day 1 of that month by the moved date's own day: 20 Apr + (1 - 20)
             // days = 1 Apr, and 31 May, moved to 30 Apr, gives 30 Apr + (1 - 30) days = 1 Apr.
-            DateTime time3 = time2.AddDays((double) (1 - time2.Day));
-            time2 = time3.AddMonths(3);
+            DateTime start = firstMonth.AddDays(1 - firstMonth.Day);
             // Start plus 3 months, minus 1 day, is the quarter's last day. For example, 1 Apr
             // gives 30 Jun. Between is inclusive, so that day counts.
-            time4 = time2.AddDays(-1.0);
-            DataSet set = myAcessClass.getDataSet("Select SuoShuQuYu as 所属区域,count(*) as 发证数 From tb_CYFWinfo Where FaZhengRiQi Between #" + time3.ToShortDateString() + "# And #" + time4.ToShortDateString() + "# Group By SuoShuQuYu");
+            DateTime end = start.AddMonths(3).AddDays(-1);
+            DataSet set = myAcessClass.getDataSet("Select SuoShuQuYu as 所属区域,count(*) as 发证数 From tb_CYFWinfo Where FaZhengRiQi Between #" + start.ToShortDateString() + "# And #" + end.ToShortDateString() + "# Group By SuoShuQuYu");
             if (set.Tables[0].Rows.Count == 0)
             {
                 dgv_TongJiBiao.DataSource = null;
@@ -264,10 +258,10 @@ namespace GGCSMS.PerForm
 		private void btn_Year_Click(object sender, EventArgs e)
 		{
 			lbl_Title.Text = "本年度发证统计表";
-			DateTime time = new DateTime(DateTime.Now.Year, 1, 1);
-			// 0x1f is 31, so the range runs from 1 Jan through 31 Dec inclusive.
-			DateTime time2 = new DateTime(DateTime.Now.Year, 12, 0x1f);
-			DataSet dataSet = myAcessClass.getDataSet("Select SuoShuQuYu as 所属区域,count(*) as 发证数 From tb_CYFWinfo Where FaZhengRiQi Between #" + time.ToShortDateString() + "# And #" + time2.ToShortDateString() + "# Group By SuoShuQuYu");
+			DateTime start = new DateTime(DateTime.Now.Year, 1, 1);
+			// The range runs from 1 Jan through 31 Dec inclusive.
+			DateTime end = new DateTime(DateTime.Now.Year, 12, 31);
+			DataSet dataSet = myAcessClass.getDataSet("Select SuoShuQuYu as 所属区域,count(*) as 发证数 From tb_CYFWinfo Where FaZhengRiQi Between #" + start.ToShortDateString() + "# And #" + end.ToShortDateString() + "# Group By SuoShuQuYu");
 			if (dataSet.Tables[0].Rows.Count != 0)
 			{
 				int num = 0;
@@ -303,11 +297,11 @@ namespace GGCSMS.PerForm
         private void btn_EveryMonth_Click(object sender, EventArgs e)
         {
             lbl_Title.Text = "本年月发证统计表";
-            DateTime time = new DateTime(DateTime.Now.Year, 1, 1);
-            DateTime time2 = new DateTime(DateTime.Now.Year, 12, 0x1f);
+            DateTime start = new DateTime(DateTime.Now.Year, 1, 1);
+            DateTime end = new DateTime(DateTime.Now.Year, 12, 31);
             // Groups by month number, so months with no permits are absent rather than shown as
             // zero.
-            DataSet set = myAcessClass.getDataSet("Select month(FaZhengRiQi) as 月份,count(*) as 发证数量 From tb_CYFWinfo where  FaZhengRiQi Between #" + time.ToShortDateString() + "# And #" + time2.ToShortDateString() + "# group by month(FaZhengRiQi);");
+            DataSet set = myAcessClass.getDataSet("Select month(FaZhengRiQi) as 月份,count(*) as 发证数量 From tb_CYFWinfo where  FaZhengRiQi Between #" + start.ToShortDateString() + "# And #" + end.ToShortDateString() + "# group by month(FaZhengRiQi);");
             if (set.Tables[0].Rows.Count == 0)
             {
                 dgv_TongJiBiao.DataSource = null;
