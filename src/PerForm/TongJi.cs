@@ -57,10 +57,10 @@ namespace GGCSMS.PerForm
         /// </summary>
         private void ReadData()
         {
-            int num = dgv_TongJiBiao.Rows.Count;
+            int rowCount = dgv_TongJiBiao.Rows.Count;
             // The grid has AllowUserToAddRows turned off, so Rows.Count is exactly the data rows
             // plus the one total row.
-            if (num <= 1)
+            if (rowCount <= 1)
             {
                 MessageBox.Show("没有任何数据！", "Information", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -68,12 +68,12 @@ namespace GGCSMS.PerForm
             m_dataTable = new DataTable();
             m_dataTable.Columns.Add(new DataColumn("所属区域", typeof(string)));
             m_dataTable.Columns.Add(new DataColumn("发证数量", typeof(string)));
-            // Stops at num - 1 because the last row is always the total appended by the caller.
-            for (int i = 0; i < (num - 1); i++)
+            // Stops at rowCount - 1 because the last row is always the total appended by the caller.
+            for (int i = 0; i < (rowCount - 1); i++)
             {
-                string str = dgv_TongJiBiao.Rows[i].Cells[0].Value.ToString();
-                string str2 = dgv_TongJiBiao.Rows[i].Cells[1].Value.ToString();
-                m_dataTable.Rows.Add(new object[] { str, str2 });
+                string label = dgv_TongJiBiao.Rows[i].Cells[0].Value.ToString();
+                string value = dgv_TongJiBiao.Rows[i].Cells[1].Value.ToString();
+                m_dataTable.Rows.Add(new object[] { label, value });
             }
         }
 
@@ -87,18 +87,18 @@ namespace GGCSMS.PerForm
 			// query stay on screen.
 			if (dataSet.Tables[0].Rows.Count != 0)
 			{
-				int num = 0;
+				int total = 0;
 				// Sums the count column before the total row is added, so the total is not counted
 				// in itself.
 				for (int k = 0; k < dataSet.Tables[0].Rows.Count; k++)
 				{
-					num += Convert.ToInt32(dataSet.Tables[0].Rows[k][1]);
+					total += Convert.ToInt32(dataSet.Tables[0].Rows[k][1]);
 				}
 				// The total row goes last. The red style and ReadData both rely on it being the
 				// final row.
 				dataSet.Tables[0].Rows.Add();
 				dataSet.Tables[0].Rows[dataSet.Tables[0].Rows.Count - 1][0] = "本日合计";
-				dataSet.Tables[0].Rows[dataSet.Tables[0].Rows.Count - 1][1] = num;
+				dataSet.Tables[0].Rows[dataSet.Tables[0].Rows.Count - 1][1] = total;
 				dgv_TongJiBiao.DataSource = dataSet.Tables[0];
 				dgv_TongJiBiao.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
 				// The grid was just bound with user-added rows disabled, so Rows.Count - 1 is the
@@ -144,14 +144,14 @@ namespace GGCSMS.PerForm
             }
             else
             {
-                int num = 0;
+                int total = 0;
                 for (int i = 0; i < set.Tables[0].Rows.Count; i++)
                 {
-                    num += Convert.ToInt32(set.Tables[0].Rows[i][1]);
+                    total += Convert.ToInt32(set.Tables[0].Rows[i][1]);
                 }
                 set.Tables[0].Rows.Add();
                 set.Tables[0].Rows[set.Tables[0].Rows.Count - 1][0] = "本周合计";
-                set.Tables[0].Rows[set.Tables[0].Rows.Count - 1][1] = num;
+                set.Tables[0].Rows[set.Tables[0].Rows.Count - 1][1] = total;
                 dgv_TongJiBiao.DataSource = set.Tables[0];
                 dgv_TongJiBiao.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
                 dgv_TongJiBiao.Rows[dgv_TongJiBiao.Rows.Count - 1].DefaultCellStyle.ForeColor = System.Drawing.Color.Red;
@@ -186,14 +186,14 @@ namespace GGCSMS.PerForm
             }
             else
             {
-                int num = 0;
+                int total = 0;
                 for (int i = 0; i < set.Tables[0].Rows.Count; i++)
                 {
-                    num += Convert.ToInt32(set.Tables[0].Rows[i][1]);
+                    total += Convert.ToInt32(set.Tables[0].Rows[i][1]);
                 }
                 set.Tables[0].Rows.Add();
                 set.Tables[0].Rows[set.Tables[0].Rows.Count - 1][0] = "本月合计";
-                set.Tables[0].Rows[set.Tables[0].Rows.Count - 1][1] = num;
+                set.Tables[0].Rows[set.Tables[0].Rows.Count - 1][1] = total;
                 dgv_TongJiBiao.DataSource = set.Tables[0];
                 dgv_TongJiBiao.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
                 dgv_TongJiBiao.Rows[dgv_TongJiBiao.Rows.Count - 1].DefaultCellStyle.ForeColor = System.Drawing.Color.Red;
@@ -231,14 +231,14 @@ namespace GGCSMS.PerForm
             }
             else
             {
-                int num = 0;
+                int total = 0;
                 for (int i = 0; i < set.Tables[0].Rows.Count; i++)
                 {
-                    num += Convert.ToInt32(set.Tables[0].Rows[i][1]);
+                    total += Convert.ToInt32(set.Tables[0].Rows[i][1]);
                 }
                 set.Tables[0].Rows.Add();
                 set.Tables[0].Rows[set.Tables[0].Rows.Count - 1][0] = "本季度合计";
-                set.Tables[0].Rows[set.Tables[0].Rows.Count - 1][1] = num;
+                set.Tables[0].Rows[set.Tables[0].Rows.Count - 1][1] = total;
                 dgv_TongJiBiao.DataSource = set.Tables[0];
                 dgv_TongJiBiao.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
                 dgv_TongJiBiao.Rows[dgv_TongJiBiao.Rows.Count - 1].DefaultCellStyle.ForeColor = System.Drawing.Color.Red;
@@ -264,14 +264,14 @@ namespace GGCSMS.PerForm
 			DataSet dataSet = myAcessClass.getDataSet("Select SuoShuQuYu as 所属区域,count(*) as 发证数 From tb_CYFWinfo Where FaZhengRiQi Between #" + start.ToShortDateString() + "# And #" + end.ToShortDateString() + "# Group By SuoShuQuYu");
 			if (dataSet.Tables[0].Rows.Count != 0)
 			{
-				int num = 0;
+				int total = 0;
 				for (int k = 0; k < dataSet.Tables[0].Rows.Count; k++)
 				{
-					num += Convert.ToInt32(dataSet.Tables[0].Rows[k][1]);
+					total += Convert.ToInt32(dataSet.Tables[0].Rows[k][1]);
 				}
 				dataSet.Tables[0].Rows.Add();
 				dataSet.Tables[0].Rows[dataSet.Tables[0].Rows.Count - 1][0] = "本年度合计";
-				dataSet.Tables[0].Rows[dataSet.Tables[0].Rows.Count - 1][1] = num;
+				dataSet.Tables[0].Rows[dataSet.Tables[0].Rows.Count - 1][1] = total;
 				dgv_TongJiBiao.DataSource = dataSet.Tables[0];
 				dgv_TongJiBiao.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
 				dgv_TongJiBiao.Rows[dgv_TongJiBiao.Rows.Count - 1].DefaultCellStyle.ForeColor = System.Drawing.Color.Red;
@@ -310,14 +310,14 @@ namespace GGCSMS.PerForm
             }
             else
             {
-                int num = 0;
+                int total = 0;
                 for (int i = 0; i < set.Tables[0].Rows.Count; i++)
                 {
-                    num += Convert.ToInt32(set.Tables[0].Rows[i][1]);
+                    total += Convert.ToInt32(set.Tables[0].Rows[i][1]);
                 }
                 set.Tables[0].Rows.Add();
                 // Only the count cell is filled. The month cell of the total row stays empty.
-                set.Tables[0].Rows[set.Tables[0].Rows.Count - 1][1] = num;
+                set.Tables[0].Rows[set.Tables[0].Rows.Count - 1][1] = total;
                 dgv_TongJiBiao.DataSource = set.Tables[0];
                 dgv_TongJiBiao.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
                 dgv_TongJiBiao.Rows[dgv_TongJiBiao.Rows.Count - 1].DefaultCellStyle.ForeColor = System.Drawing.Color.Red;
@@ -354,14 +354,14 @@ namespace GGCSMS.PerForm
             }
             else
             {
-                int num = 0;
+                int total = 0;
                 for (int i = 0; i < set.Tables[0].Rows.Count; i++)
                 {
-                    num += Convert.ToInt32(set.Tables[0].Rows[i][1]);
+                    total += Convert.ToInt32(set.Tables[0].Rows[i][1]);
                 }
                 set.Tables[0].Rows.Add();
                 set.Tables[0].Rows[set.Tables[0].Rows.Count - 1][0] = "本年度合计";
-                set.Tables[0].Rows[set.Tables[0].Rows.Count - 1][1] = num;
+                set.Tables[0].Rows[set.Tables[0].Rows.Count - 1][1] = total;
                 dgv_TongJiBiao.DataSource = set.Tables[0];
                 dgv_TongJiBiao.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
                 dgv_TongJiBiao.Rows[dgv_TongJiBiao.Rows.Count - 1].DefaultCellStyle.ForeColor = System.Drawing.Color.Red;
