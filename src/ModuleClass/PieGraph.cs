@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Diagnostics.CodeAnalysis;
 using System.Data;
 namespace GGCSMS.ModuleClass
 {
@@ -91,17 +90,17 @@ namespace GGCSMS.ModuleClass
             // Entries are stacked upward from near the bottom, each step m_legendWidth + 5; the
             // frame below grows with this running height.
             height = m_legendWidth;
-            Font Legend_Font = new Font(FontFormat, 8);
+            Font legendFont = new Font(FontFormat, 8);
             for (int i = 0; i < m_dataTable.Rows.Count; i++)
             {
                 SolidBrush b = new SolidBrush(m_colorList[i]);
                 gl.FillRectangle(b, 10, m_height - 90 - height, m_legendWidth, m_legendWidth);
                 b.Dispose();
                 string legend = m_dataTable.Rows[i][0] + " - " + m_dataTable.Rows[i][1];
-                gl.DrawString(legend, Legend_Font, Brushes.Black, m_legendWidth * 2, m_height - 90 - height);
+                gl.DrawString(legend, legendFont, Brushes.Black, m_legendWidth * 2, m_height - 90 - height);
                 height += m_legendWidth + 5;
             }
-            Legend_Font.Dispose();
+            legendFont.Dispose();
             gl.Dispose();
 
             g.DrawRectangle(Pens.Purple, m_width - 180, m_height - 85 - height, 160, height + 10);
